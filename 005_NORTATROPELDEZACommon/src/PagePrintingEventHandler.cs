@@ -1,0 +1,9 @@
+using System.Drawing.Printing;
+
+namespace NORTATRO.PELDEZA.Common 
+{
+    /// <summary>
+    /// 页打印事件
+    /// </summary>
+    public delegate void base_PagePrintingEventHandler(base_PagePrintingEventArgs e);
+}

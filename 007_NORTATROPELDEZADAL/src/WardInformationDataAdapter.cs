@@ -1,0 +1,56 @@
+namespace NORTATRO.PELDEZA.DAL
+{
+    using System.Collections.Generic;
+    using com.talsaria.DataLink;
+    using NORTATRO.PELDEZA.Model;//引用包含dao类的命名空间
+
+    /// <summary>
+    /// 表WARD_INFORMATION的数据适配类，它实现了
+    /// 表WARD_INFORMATION的所有基本增删改查操作。通过本类
+    /// 的特殊查询方法加载特定的数据对象
+    ///</summary>
+    public class WardInformationDataAdapter : DataObjectAdapter<WardInformation, string>
+    {
+        //扩展方法
+        public IList<WardInformation> GetWardInformation(string DeviceId)
+        {
+            // Clearing the session before the query ensures the display gets current ward
+            // information instead of cached entities, but also discards unflushed changes made
+            // through this session.
+            Session.BaseSession.Clear();
+            // The mapped named query "GetWardInformation" must declare a DeviceId parameter, bound
+            // here as an ANSI string.
+            return Session.BaseSession.GetNamedQuery("GetWardInformation")
+                .SetAnsiString("DeviceId", DeviceId)
+                .List<WardInformation>();
+        }
+        
+       #region 构造方法
+        /// <summary>
+        /// 默认构造方法
+        /// </summary>
+        public WardInformationDataAdapter()
+        {
+        }
+
+        /// <summary>
+        /// 通过事务(Transaction)构造,包括事务不提交
+        /// </summary>
+        /// <param name="tran">事务对象</param>
+        ///<param name="suppressCommit">是否在每次操作后提交事务，是false,不是true</param>
+        public WardInformationDataAdapter(XTransaction tran, bool suppressCommit)
+            : base(tran, suppressCommit)
+        {
+        }
+
+        /// <summary>
+        /// 通过会话(session)构造
+        /// </summary>
+        /// <param name="session">会话对象</param>
+        public WardInformationDataAdapter(IBaseSession session)
+            : base(session)
+        {
+        }
+        #endregion 构造方法
+    }
+}
