@@ -30,11 +30,11 @@ namespace NORTATRO.PELDEZA.DAL
             DateTime beiliningtime = Convert.ToDateTime(calldatetime.ToShortDateString() + " 00:00:00");
             DateTime endtime = Convert.ToDateTime(calldatetime.ToShortDateString() + " 23:59:59");
 
-            // SetParameterList is given a single string, so DepartmentID is bound as a one-element
+            // SetParameterList is given a one-element array, so DepartmentID is bound as a one-element
             // list rather than split. The parameter name "begiontime" must match the spelling used
             // in the named query.
             return this.Session.BaseSession.GetNamedQuery("GetCallQueue")
-                .SetParameterList("DepartmentID", DepartmentID)
+                .SetParameterList("DepartmentID", new[] { DepartmentID })
                 .SetDateTime("begiontime", beiliningtime)
                 .SetDateTime("endtime", endtime)
                 .SetAnsiString("CallState", CallState)
