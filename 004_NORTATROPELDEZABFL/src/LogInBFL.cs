@@ -8,7 +8,7 @@ namespace NORTATRO.PELDEZA.BFL
     /// </summary>
     public class LoginBFL
     {
-        public LogInSvr.Doctor Login(string DocId, string DeptId)
+        public Contract.Entity.Doctor Login(string DocId, string DeptId)
         {
             using (LogInSvr.LogInContractClient client = new LogInSvr.LogInContractClient())
             {
@@ -20,7 +20,7 @@ namespace NORTATRO.PELDEZA.BFL
         /// The tuple is passed back from the service as is; this layer does not read the int or
         /// string, so their meaning is set by the service.
         /// </summary>
-        public Tuple<int, string, LogInSvr.ViewLoginDoctor> GetLoginDoctor(string DocId, string DeptId, string Password)
+        public Tuple<int, string, Contract.Entity.ViewLoginDoctor> GetLoginDoctor(string DocId, string DeptId, string Password)
         {
             using (LogInSvr.LogInContractClient client = new LogInSvr.LogInContractClient())
             {
@@ -55,7 +55,7 @@ namespace NORTATRO.PELDEZA.BFL
             }
         }
 
-        public LogInSvr.EntranceReflection GetEntranceReflection(string DptType,string EmpType)
+        public Contract.Entity.EntranceReflection GetEntranceReflection(string DptType,string EmpType)
         {
             using (LogInSvr.LogInContractClient client = new LogInSvr.LogInContractClient())
             {

@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using NORTATRO.PELDEZA.BFL.QuerySvr;
+using NORTATRO.PELDEZA.Contract.Entity;
+using CallQueue = NORTATRO.PELDEZA.BFL.QuerySvr.CallQueue;
 
 namespace NORTATRO.PELDEZA.BFL
 {

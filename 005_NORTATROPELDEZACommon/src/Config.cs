@@ -13,7 +13,7 @@ using NPOI.SS.UserModel;
 using NPOI.HSSF.Util;
 using System.Windows.Forms;
 using System.Drawing;
-using Code = NORTATRO.PELDEZA.BFL.CodeSvr.Code;
+using NORTATRO.PELDEZA.Contract.Entity;
 
 namespace NORTATRO.PELDEZA.Common
 {

@@ -1,4 +1,5 @@
 namespace NORTATRO.PELDEZA.BFL.LogInSvr {
+    using NORTATRO.PELDEZA.Contract.Entity;
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [System.ServiceModel.ServiceContractAttribute(ConfigurationName="LogInSvr.ILogInContract")]
     public interface ILogInContract {

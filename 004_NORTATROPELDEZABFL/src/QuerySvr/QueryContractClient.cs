@@ -1,5 +1,6 @@
 namespace NORTATRO.PELDEZA.BFL.QuerySvr {
     using System;
+    using NORTATRO.PELDEZA.Contract.Entity;
 
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]

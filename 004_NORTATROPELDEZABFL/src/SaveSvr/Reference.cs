@@ -1,4 +1,6 @@
 namespace NORTATRO.PELDEZA.BFL.SaveSvr {
+    using NORTATRO.PELDEZA.Contract.Entity;
+    using Patient = NORTATRO.PELDEZA.Model.Patient;
     [System.ServiceModel.MessageContractAttribute(WrapperName="UpFileResult", WrapperNamespace="http://tempuri.org/", IsWrapped=true)]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]

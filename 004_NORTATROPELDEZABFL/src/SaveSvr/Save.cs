@@ -303,7 +303,7 @@ namespace NORTATRO.PELDEZA.BFL.SaveSvr {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "4.0.0.0")]
     [System.Runtime.Serialization.DataContractAttribute(Name="RemoteDataObjectOfQueuefI_PJYK6r", Namespace="http://schemas.datacontract.org/2004/07/com.talsaria.Core.Utility")]
-    [System.Runtime.Serialization.KnownTypeAttribute(typeof(NORTATRO.PELDEZA.BFL.SaveSvr.Queue))]
+    [System.Runtime.Serialization.KnownTypeAttribute(typeof(NORTATRO.PELDEZA.Contract.Entity.Queue))]
     [System.SerializableAttribute()]
     public class RemoteDataObjectOfQueuefI_PJYK6r : object, System.Runtime.Serialization.IExtensibleDataObject, System.ComponentModel.INotifyPropertyChanged {
         
