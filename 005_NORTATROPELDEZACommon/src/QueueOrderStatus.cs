@@ -17,6 +17,30 @@ namespace NORTATRO.PELDEZA.Common
         急诊,
         绿色通道,
         憋尿,
-        过诊归队
+        过诊归队,
+        /// <summary>
+        /// 等候（已报到）
+        /// </summary>
+        Waiting = 1,
+        /// <summary>
+        /// 复诊
+        /// </summary>
+        ReunionR = 3,
+        /// <summary>
+        /// 过诊归队
+        /// </summary>
+        Back = 8,
+        /// <summary>
+        /// 预约
+        /// </summary>
+        Appointment = 9,
+        /// <summary>
+        /// 取消
+        /// </summary>
+        Cancelled = 10,
+        /// <summary>
+        /// 作废
+        /// </summary>
+        Invalidation = 11
     }
 }

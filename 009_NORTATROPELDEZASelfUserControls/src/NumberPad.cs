@@ -273,7 +273,7 @@ namespace NORTATRO.PELDEZA.Self.UserControls
             }
             catch (Exception saveError)
             {
-                maskTextBox1.Text = Str.Empty;
+                maskTextBox1.Text = string.Empty;
                 SelectIndex = 0;
                 SetFocus(SelectIndex);
                 // Errors are logged only when the debug flag is set; otherwise they are swallowed.
