@@ -324,14 +324,12 @@ namespace NORTATRO.PELDEZA.Service
 
         public IEnumerable<MTerminal> GetMTerminalByOrgID(string DeptID)
         {
-            using (MTerminalDataAdapter da = new MTerminalDataAdapter())
-                return da.GetMTerminalByOrgID(DeptID).ToRemoteDataObject();
+            return new QueryService().GetMTerminalByOrgID(DeptID);
         }
 
         public IEnumerable<MTerminal> GetMTerminalByRoomID(string RoomID)
         {
-            using (MTerminalDataAdapter da = new MTerminalDataAdapter())
-                return da.GetMTerminalByRoomID(RoomID).ToRemoteDataObject();
+            return new QueryService().GetMTerminalByRoomID(RoomID);
         }
 
         public bool SaveMRoomByNature(string roomID, string DoctorID)
