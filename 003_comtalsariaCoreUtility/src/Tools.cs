@@ -280,15 +280,12 @@ namespace com.talsaria.Core.Utility
                             break;
 
                         default:
-                            if ((s.Count == 0) || (s.Peek() == '(') || (Operators.IndexOf(cc) < Operators.IndexOf(s.Peek())))
-                            {
-                                s.Push(cc);
-                            }
-                            else
+                            // Place in Operators / 3 ranks them: ^ 0, * / \ 1, - + 2; a lower rank binds more tightly.
+                            while ((s.Count > 0) && (s.Peek() != '(') && (Operators.IndexOf(s.Peek()) / 3 <= Operators.IndexOf(cc) / 3))
                             {
                                 q.Enqueue(s.Pop());
-                                s.Push(cc);
                             }
+                            s.Push(cc);
                             break;
                     }
                 }

@@ -147,7 +147,7 @@ namespace NORTATRO.PELDEZA.Service
         public int GetJumpNobyQueueType(string Parameter, string pType, string DepartmentID, string QueueType)
         {
             using (LinkCountDataAdapter da = new LinkCountDataAdapter())
-                return FirstId(da.GetJumpNobyQueueType(Parameter, pType, DepartmentID, QueueType));
+                return FirstId(da.GetJumpNobyQueueType(QueryService.Parameter(Parameter, pType), ParameterType(Parameter), DepartmentID, QueueType));
         }
 
         public int GetJumpNobyDocAndDeptAndOrder(string DoctorID, string DepartmentID, int Interval, string QueueType, string QueueOrderType, string IsNormalRscTp)

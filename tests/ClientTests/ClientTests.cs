@@ -168,8 +168,11 @@ namespace ClientTests
         {
             string u = U(), dept = "P" + u, doc = "D" + u, room = "R" + u;
             Queue(u, "C" + u, doc, room, dept, 5);
+            Queue("B" + u, "E" + u, doc, room, "Q" + u, 6);
             Row("MNurse", "Id", u, "NurseID", "N" + u, "DeptID", dept);
+            Row("MNurse", "Id", "B" + u, "NurseID", "N" + u, "DeptID", "Q" + u);
             Assert.AreEqual(u, q.GetViewQueueByPatiInfo("N" + u, "C" + u).Single().Id);
+            Assert.AreEqual(2, q.GetViewQueueByPatiInfo("N" + u, "").Count);
             Assert.AreEqual(u, q.GetViewDocQueueByRoomOrDoc(doc, "A", dept).Single().Id);
             Assert.AreEqual(5, q.GetViewQueueBySerialNumber("S" + u).Single().QueueNO);
             Assert.That(q.GetViewDocCallQueueALL().Select(v => v.Id), Has.Member(u));
@@ -187,6 +190,7 @@ namespace ClientTests
             Assert.AreEqual(3, q.GetCurrentQueueCount(dept, doc, room, DateTime.Now));
             Assert.AreEqual(2, q.GetWaitingQueueCount(dept, "", room, DateTime.Now));
             Assert.AreEqual(6, q.GetJumpNobyDocAndDeptAndOrder(doc, dept, 1, "X", "A", "0"));
+            Assert.AreEqual(6, q.GetJumpNobyQueueType(dept, doc, room, "1"));
         }
 
         [Test]

@@ -49,6 +49,8 @@ namespace CoreUtilityTests
             Assert.AreEqual(14m, Tools.CalculateExpression("2 + 3 * 4"));
             Assert.AreEqual(-4m, Tools.CalculateExpression("-[1+1]*2^1"));
             Assert.AreEqual(2.5m, Tools.CalculateExpression("{10-5}/2"));
+            Assert.AreEqual(16m, Tools.CalculateExpression("8/2*4"));
+            Assert.AreEqual(18m, Tools.CalculateExpression("1+2*3^2-1"));
         }
 
         [Test]

@@ -173,7 +173,7 @@ namespace ServiceTests
             AddQueue(U(), d, doc, room, 15, U(), U());
             Assert.AreEqual(3, Query.GetCurrentQueueCount(d, doc, room, DateTime.Today));
             Assert.AreEqual(3, Query.GetWaitingQueueCount(d, null, room, DateTime.Today));
-            Assert.AreEqual(11, Query.GetJumpNobyQueueType(doc, "A", d, "2"));
+            Assert.AreEqual(11, Query.GetJumpNobyQueueType(null, room, d, "2"));
             Assert.AreEqual(11, Query.GetJumpNobyQueueTypeThree(doc, U(), d, 2, "A"));
             Assert.AreEqual(6, Query.GetJumpNobyDocAndDeptAndOrder(doc, d, 1, U(), "A", "0"));
             Assert.AreEqual(2, Query.QueueNOMincount(15, d).Count());
