@@ -2,7 +2,9 @@
 # Starts PostgreSQL and creates anew the queue database (db/schema.sql) and the YXHIS stand-in (stubs/yxhis.sql).
 set -e
 cd "$(dirname "$0")/.."
-pg_ctlcluster 15 main start >/dev/null 2>&1 || pg_ctlcluster 15 main status >/dev/null
+# A server killed a moment ago may still hold the cluster: try again for a while.
+for i in $(seq 30); do pg_ctlcluster 15 main start >/dev/null 2>&1 || pg_ctlcluster 15 main status >/dev/null && break; sleep 1; done
+pg_ctlcluster 15 main status >/dev/null
 su postgres -c "psql -q -v ON_ERROR_STOP=1" <<'SQL'
 SET client_min_messages = warning;
 DO $$ BEGIN CREATE ROLE peldeza LOGIN PASSWORD 'peldeza'; EXCEPTION WHEN duplicate_object THEN NULL; END $$;
