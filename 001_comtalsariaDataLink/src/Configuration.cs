@@ -25,7 +25,7 @@ namespace com.talsaria.DataLink
                         if (dsCfg == null)
                         {
                             dsCfg = new DataLinkConfiguration();
-                            lstConnStr = new List<ConnectionConfiguration>();
+                            lstConnStr = null;
                             try
                             {
                                 dsCfg.ReadXml(Path.Combine(ConfigurationPath, "DataLink.config"));
@@ -64,9 +64,10 @@ namespace com.talsaria.DataLink
                     {
                         if (lstConnStr == null)
                         {
-                            lstConnStr = new List<ConnectionConfiguration>();
+                            // Filled first and published last, so no reader sees a list being filled.
+                            List<ConnectionConfiguration> lst = new List<ConnectionConfiguration>();
                             foreach (DataLinkConfiguration.ConnectionStringsRow row in Cfg.ConnectionStrings)
-                                lstConnStr.Add(new ConnectionConfiguration()
+                                lst.Add(new ConnectionConfiguration()
                                 {
                                     Name = row.Name,
                                     ProviderName = row.ProviderName,
@@ -74,6 +75,7 @@ namespace com.talsaria.DataLink
                                     ConnectionString = row.Encrypted ? StringCryptography.RijndealDecrypt(row.ConnectionString) : row.ConnectionString,
                                     IsDefault = row.IsDefault
                                 });
+                            lstConnStr = lst;
                         }
                     }
                 return lstConnStr.ToArray();

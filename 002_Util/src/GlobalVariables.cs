@@ -60,7 +60,7 @@ namespace Util
                 get => string.IsNullOrWhiteSpace(_hospitalName) ? _hospitalName = ConfigurationManager.AppSettings["HospitalName"] : _hospitalName;
                 set => _hospitalName = value;
             }
-            public static bool IsDebug { get => _isDebug = Extensions.ToBool(ConfigurationManager.AppSettings["IsDebug"]);
+            public static bool IsDebug { get => _isDebug ?? (_isDebug = Extensions.ToBool(ConfigurationManager.AppSettings["IsDebug"])).Value;
                
                 set => _isDebug = value;
             }
@@ -151,7 +151,7 @@ namespace Util
             }
             public static Image BackGroundImage2
             {
-                get => _backGroundImage2 == null ? _backGroundImage2 = Image.FromFile(ConfigurationManager.AppSettings["BackGroundImage"]) : _backGroundImage2;
+                get => _backGroundImage2 == null ? _backGroundImage2 = Image.FromFile(ConfigurationManager.AppSettings["BackGroundImage2"]) : _backGroundImage2;
                 set => _backGroundImage2 = value;
             }
 
@@ -180,7 +180,7 @@ namespace Util
             private static string _prefix;
             private static string _printName;
             private static string _hospitalName;
-            private static bool _isDebug;
+            private static bool? _isDebug;
             private static Color _tipLeftColor;
             private static string _tipLeftText;
             private static Color _tipRightColor;

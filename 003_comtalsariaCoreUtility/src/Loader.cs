@@ -24,7 +24,7 @@ namespace com.talsaria.Core.Utility
         /// <summary>
         /// When asynchronous is true, the work goes to the thread pool and this returns at once.
         /// Otherwise the handlers run on the calling thread, which may first wait for a running
-        /// load to finish.
+        /// load to finish, and an exception from a handler reaches the caller.
         /// </summary>
         public void Load(object param, bool asynchronous)
         {
@@ -87,10 +87,13 @@ namespace com.talsaria.Core.Utility
                     loaded(this, e);
                 }
             }
-            catch { }
-            lock (LoadingLock)
+            finally
             {
-                IsLoading= false;
+                // A handler's exception goes on to the caller once the load is marked finished.
+                lock (LoadingLock)
+                {
+                    IsLoading= false;
+                }
             }
 
         }

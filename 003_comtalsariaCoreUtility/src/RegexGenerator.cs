@@ -18,11 +18,12 @@ namespace com.talsaria.Core.Utility
             {
                 if (rfps[i].Include)
                 {
-                    sb.AppendFormat("{0}{1}", (sb.Length <= 0) ? "^(" : "|", rfps[i].StartWithString);
+                    sb.AppendFormat("{0}{1}", (sb.Length <= 0) ? "^(" : "|", Regex.Escape(rfps[i].StartWithString));
                     Create(rfps, ref i, sb);
                 }
             }
-            sb.Append(")");
+            // With no included prefix nothing matches.
+            sb.Append(sb.Length > 0 ? ")" : "(?!)");
             return new Regex(sb.ToString());
         }
 
@@ -35,7 +36,7 @@ namespace com.talsaria.Core.Utility
                 RegexFilterParams rfp2 = dict[index];
                 if (rfp2.StartWithString.StartsWith(rfp.StartWithString) && (rfp2.Include != rfp.Include))
                 {
-                    sb.AppendFormat("{0}{1}", cascaded ? "|" : "(?!", rfp2.StartWithString.Substring(rfp.StartWithString.Length));
+                    sb.AppendFormat("{0}{1}", cascaded ? "|" : "(?!", Regex.Escape(rfp2.StartWithString.Substring(rfp.StartWithString.Length)));
                     cascaded = true;
                     Create(dict, ref index, sb);
                 }

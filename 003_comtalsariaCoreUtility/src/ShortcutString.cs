@@ -14,10 +14,10 @@ namespace com.talsaria.Core.Utility
     {
         #region 全拼到简拼的转换
         /// <summary>
-        /// Comparer&lt;string&gt;.Default compares using the current culture, so the letter a
-        /// character maps to depends on that culture's collation order.
+        /// Compares with the zh-CN culture, whatever the thread's culture, so characters sort in
+        /// the pinyin order that the boundaries below are set in.
         /// </summary>
-        private readonly static Comparer<string> cp = Comparer<string>.Default;
+        private readonly static StringComparer cp = StringComparer.Create(new System.Globalization.CultureInfo("zh-CN"), false);
         /// <summary>
         /// These are upper bounds for each initial, in ascending order. They are index-aligned with
         /// Pinying, so both arrays must keep the same length and order.
@@ -43,7 +43,7 @@ namespace com.talsaria.Core.Utility
             get
             {
                 // Double-checked lazy creation: the list is built once, under InitLock, on first
-                // use.
+                // use, and published only when it is filled.
                 if (mutiPinyin == null)
                 {
                     lock (InitLock)
@@ -52,7 +52,7 @@ namespace com.talsaria.Core.Utility
                         {
                             // Add throws on a duplicate key, so each character may appear only
                             // once in this list.
-                            mutiPinyin = new SortedList<char, string>();
+                            SortedList<char, string> mutiPinyin = new SortedList<char, string>();
                             mutiPinyin.Add('阿', "AE");
                             mutiPinyin.Add('呵', "AHK");
                             mutiPinyin.Add('腌', "AY");
@@ -412,7 +412,7 @@ namespace com.talsaria.Core.Utility
                             mutiPinyin.Add('曳', "YZ");
                             mutiPinyin.Add('拽', "YZ");
                             mutiPinyin.Add('粥', "YZ");
-
+                            ShortcutString.mutiPinyin = mutiPinyin;
                         }
                     }
                 }
@@ -493,9 +493,8 @@ namespace com.talsaria.Core.Utility
                 }
                 else
                 {
-                    // Any other character is copied in raw, so regex metacharacters keep their
-                    // regex meaning.
-                    sb.Append(c);
+                    // Any other character is escaped, so it matches only itself.
+                    sb.Append(Regex.Escape(c.ToString()));
                 }
             }
             // The trailing ".*" lets the shortcut match a prefix of longer text.

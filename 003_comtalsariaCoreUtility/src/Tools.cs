@@ -61,7 +61,7 @@ namespace com.talsaria.Core.Utility
 
         private static bool CanSetValue(Type T)
         {
-            return CanCopy.Contains(T);
+            return CanCopy.Contains(T) || T.IsEnum;
         }
 
         public static void ShallowCopy(object src, object dst)
@@ -411,7 +411,7 @@ namespace com.talsaria.Core.Utility
                 {
                     if (temp.FullName == inner.FullName)
                     {
-                        sb.Append(path.Substring(inner.FullName.Length + 1).Trim(new char[] { '\\' }));
+                        sb.Append(path.Substring(inner.FullName.Length).Trim(new char[] { '\\', Path.DirectorySeparatorChar }));
                         return sb.ToString();
                     }
                 }

@@ -184,7 +184,7 @@ namespace NORTATRO.PELDEZA.Common
             DateTime dt2 = new DateTime(2009, 5, 6, 12, 0, 0);
             DateTime dt3 = new DateTime(2009, 5, 6, 18, 0, 0);
             if (dt.TimeOfDay > dt1.TimeOfDay && dt.TimeOfDay < dt2.TimeOfDay) return "早上";
-            else if (dt.TimeOfDay > dt2.TimeOfDay && dt.TimeOfDay < dt3.TimeOfDay) return "下午";
+            else if (dt.TimeOfDay >= dt2.TimeOfDay && dt.TimeOfDay < dt3.TimeOfDay) return "下午";
             else return "晚上";
         }
 

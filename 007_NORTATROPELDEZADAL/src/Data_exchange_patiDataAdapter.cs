@@ -29,12 +29,12 @@ namespace NORTATRO.PELDEZA.DAL
                  .SetAnsiString("patiID", patiID).List<Data_exchange_pati>();
         }
         /// <summary>
-        /// The NUnit attribute sits on a private method that takes no arguments. It calls the query
+        /// The NUnit attribute sits on a public method that takes no arguments. It calls the query
         /// with a fixed ID and prints the ID of the last row, or an empty string when there are no
         /// rows.
         /// </summary>
         [Test]
-        private void test()
+        public void test()
         {
             IList<Data_exchange_pati> res = GetPatiinfoByYXHIS("0020002596");
             String id = "";

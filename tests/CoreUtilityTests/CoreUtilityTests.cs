@@ -14,6 +14,7 @@ namespace CoreUtilityTests
         public string Name { get; set; }
         public int? Age { get; set; }
         public List<Person> Children { get; set; }
+        public DayOfWeek Day { get; set; }
     }
 
     [TestFixture]
@@ -41,6 +42,7 @@ namespace CoreUtilityTests
             Assert.IsTrue(ShortcutString.GeneratePinyinShortcutRegex("cy").IsMatch("{CZ}Y-X"));
             Assert.IsTrue(ShortcutString.GeneratePinyinShortcutRegex("n(k)").IsMatch("NK"));
             Assert.IsFalse(ShortcutString.GeneratePinyinShortcutRegex("zy").IsMatch("ZGYY"));
+            Assert.IsTrue(ShortcutString.GeneratePinyinShortcutRegex("c+").IsMatch("C+1"));
         }
 
         [Test]
@@ -89,6 +91,7 @@ namespace CoreUtilityTests
         {
             Assert.AreEqual("b/c.txt", Tools.ConvertToRelativePath("/tmp/a/b/c.txt", "/tmp/a/"));
             Assert.AreEqual(@"..\c.txt", Tools.ConvertToRelativePath("/tmp/a/c.txt", "/tmp/a/b/"));
+            Assert.AreEqual(@"..\..\x/c.txt", Tools.ConvertToRelativePath("/x/c.txt", "/tmp/a/"));
         }
 
         [Test]
@@ -106,7 +109,7 @@ namespace CoreUtilityTests
         [Test]
         public void ShallowAndDeepCopy()
         {
-            Person src = new Person { Name = "甲", Age = 30, Children = new List<Person> { new Person { Name = "乙" } } };
+            Person src = new Person { Name = "甲", Age = 30, Day = DayOfWeek.Friday, Children = new List<Person> { new Person { Name = "乙" } } };
             Person shallow = new Person { Age = 1 };
             Tools.ShallowCopy(src, shallow);
             Assert.AreSame(src.Children, shallow.Children);
@@ -114,6 +117,7 @@ namespace CoreUtilityTests
             Person deep = new Person();
             Tools.DeeplyCopy(src, deep);
             Assert.AreEqual(30, deep.Age);
+            Assert.AreEqual(DayOfWeek.Friday, deep.Day);
             Assert.AreNotSame(src.Children, deep.Children);
             Assert.AreEqual("乙", deep.Children[0].Name);
         }
@@ -129,6 +133,7 @@ namespace CoreUtilityTests
             Assert.IsFalse(r.IsMatch("0102"));
             Assert.IsTrue(r.IsMatch("0399"));
             Assert.IsFalse(r.IsMatch("02"));
+            Assert.IsFalse(RegexGenerator.Create(new RegexFilterParams[0]).IsMatch("01"));
         }
 
         [Test]
@@ -156,6 +161,11 @@ namespace CoreUtilityTests
             loader.Load("p", false);
             CollectionAssert.AreEqual(new[] { "init:p", "loading", "loaded:changed" }, seen);
             Assert.IsFalse(loader.IsLoading);
+
+            Loader failing = new Loader();
+            failing.Loading += (s, e) => { throw new InvalidOperationException(); };
+            Assert.Throws<InvalidOperationException>(() => failing.Load("p", false));
+            Assert.IsFalse(failing.IsLoading);
         }
 
         [Test]

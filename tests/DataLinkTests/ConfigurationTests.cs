@@ -1,4 +1,6 @@
 using System.IO;
+using System.Linq;
+using System.Threading;
 using com.talsaria.DataLink;
 using NUnit.Framework;
 
@@ -14,6 +16,17 @@ namespace DataLinkTests
             Assert.AreEqual("Default", Configuration.DefaultConnectionString.Name);
             Assert.AreEqual("hibernate.cfg.xml", Configuration.DefaultConnectionString.ProviderName);
             StringAssert.Contains("Database=yxhis", Configuration.GetConnectionString("YXHIS").ConnectionString);
+
+            // Threads reading at once on first use all see the whole list.
+            for (int round = 0; round < 100; round++)
+            {
+                Configuration.RefreshConfiguration();
+                int[] counts = new int[4];
+                Thread[] threads = Enumerable.Range(0, 4).Select(i => new Thread(() => counts[i] = Configuration.ConnectionStrings.Length)).ToArray();
+                foreach (Thread t in threads) t.Start();
+                foreach (Thread t in threads) t.Join();
+                CollectionAssert.AreEqual(new[] { 2, 2, 2, 2 }, counts);
+            }
         }
 
         [Test]
