@@ -29,7 +29,7 @@ namespace ServiceTests
         public void Start()
         {
             string exe = Path.GetFullPath(Path.Combine(TestContext.CurrentContext.TestDirectory, "..", "..", "..", "..",
-                "013_NORTATROPELDEZAServiceHost", "bin", "Debug", "NORTATRO.PELDEZA.ServiceHost.exe"));
+                "NORTATRO.PELDEZA.ServiceHost", "bin", "Debug", "NORTATRO.PELDEZA.ServiceHost.exe"));
             Dir = Path.GetDirectoryName(exe);
             process = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\"")
                 { UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true, WorkingDirectory = Dir });
