@@ -15,7 +15,7 @@ using SaveSvr = NORTATRO.PELDEZA.BFL.SaveSvr;
 namespace ClientTests
 {
     /// <summary>
-    /// Starts the service host (013) from the test folder, on the ports of its App.config, and stops it after.
+    /// Starts the service host (NORTATRO.PELDEZA.ServiceHost) from the test folder, on the ports of its App.config, and stops it after.
     /// </summary>
     [SetUpFixture]
     public class Host
@@ -43,7 +43,7 @@ namespace ClientTests
     }
 
     /// <summary>
-    /// The client library (004) and Common (005) against the running host; each test makes its own rows.
+    /// The client library (NORTATRO.PELDEZA.BFL) and Common against the running host; each test makes its own rows.
     /// </summary>
     [TestFixture]
     public class ClientTests
