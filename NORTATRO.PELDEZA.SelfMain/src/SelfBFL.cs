@@ -367,7 +367,7 @@ namespace NORTATRO.PELDEZA.SelfMain
             ViewQueue = ViewQueue.Where(a => a.StateID == (int)QueueOrderStatus.Waiting).ToList();
 
             //默认间隔1个
-            int num = 1;
+            int interval = 1;
 
             // Types without a case here keep the default interval.
             switch (PatiType)
@@ -376,20 +376,20 @@ namespace NORTATRO.PELDEZA.SelfMain
                 case "01":
                     if (LocalConfigHelper.IsGreenchannelInterval)
                     {
-                        num = int.Parse(LocalConfigHelper.GreenchannelInterval);//挂号设定间隔
+                        interval = int.Parse(LocalConfigHelper.GreenchannelInterval);//挂号设定间隔
                     }
                     break;
                 case "02":
                     if (LocalConfigHelper.IsGreenchannelInterval)
                     {
-                        num = int.Parse(LocalConfigHelper.GreenchannelInterval);//复诊/建卡设定间隔
+                        interval = int.Parse(LocalConfigHelper.GreenchannelInterval);//复诊/建卡设定间隔
                     }
                     break;
                 //复诊
                 case "03":
                     if (LocalConfigHelper.IsOpenReturnVisitInterval)
                     {
-                        num = int.Parse(LocalConfigHelper.ReturnVisitInterval);//复诊设定间隔
+                        interval = int.Parse(LocalConfigHelper.ReturnVisitInterval);//复诊设定间隔
                     }
                     break;
 
@@ -397,21 +397,21 @@ namespace NORTATRO.PELDEZA.SelfMain
                 case "04":
                     if (LocalConfigHelper.IsReferralVisitInterval)
                     {
-                        num = int.Parse(LocalConfigHelper.ReferralVisitInterval);//转诊设定间隔
+                        interval = int.Parse(LocalConfigHelper.ReferralVisitInterval);//转诊设定间隔
                     }
                     break;
                 //一次建卡
                 case "05":
                     if (LocalConfigHelper.IsGreenchannelInterval)
                     {
-                        num = int.Parse(LocalConfigHelper.GreenchannelInterval);//建卡设定间隔
+                        interval = int.Parse(LocalConfigHelper.GreenchannelInterval);//建卡设定间隔
                     }
                     break;
                 //二次建卡
                 case "06":
                     if (LocalConfigHelper.IsGreenchannelInterval)
                     {
-                        num = int.Parse(LocalConfigHelper.GreenchannelInterval);//建卡设定间隔
+                        interval = int.Parse(LocalConfigHelper.GreenchannelInterval);//建卡设定间隔
                     }
                     break;
 
@@ -419,14 +419,14 @@ namespace NORTATRO.PELDEZA.SelfMain
                 case "07":
                     if (LocalConfigHelper.IsGreenchannelInterval)
                     {
-                        num = int.Parse(LocalConfigHelper.GreenchannelInterval);//复诊间隔
+                        interval = int.Parse(LocalConfigHelper.GreenchannelInterval);//复诊间隔
                     }
                     break;
                 //过号插队复诊
                 case "08":
                     if (LocalConfigHelper.IsPastReJoinInterval)
                     {
-                        num = int.Parse(LocalConfigHelper.PastReJoinInterval);//过号插队
+                        interval = int.Parse(LocalConfigHelper.PastReJoinInterval);//过号插队
                     }
                     break;
             }
@@ -470,7 +470,7 @@ namespace NORTATRO.PELDEZA.SelfMain
                     }
                     //part1--计算插入号
                     //如果前面有两个挂号类型 那么 可以继续循环 插在第三个 或者第四个
-                    if (Count == num)
+                    if (Count == interval)
                     {
                         if ((i + 1) < queueViewListPreList.Count())
                         {
