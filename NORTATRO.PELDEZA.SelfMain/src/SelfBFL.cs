@@ -225,7 +225,7 @@ namespace NORTATRO.PELDEZA.SelfMain
             ReturnSelfModel reSelf = new ReturnSelfModel();
             // The enum value is padded to two digits, so a value of 3 becomes "03". This is the
             // form JumpQueue's switch and the source-type prefix expect.
-            reSelf.IsSuccess = ChangeQueueStatus(info.QueueId, ((int)QueueOrderStatus.ReunionR).ToString().PadLeft(2, '0'), QueueOrderStatus.ReunionR.ToString(),1, info.SerialNumber, Convert.ToInt32(info.QueueNo), info.DoctorId, info.DepartmentId, info.RoomId);
+            reSelf.IsSuccess = ChangeQueueStatus(info.QueueId, ((int)QueueOrderStatus.ReunionR).ToString().PadLeft(2, '0'), QueueOrderStatus.ReunionR.ToString(),(int)QueueOrderStatus.Waiting, info.SerialNumber, Convert.ToInt32(info.QueueNo), info.DoctorId, info.DepartmentId, info.RoomId);
             return reSelf;
         }
         /// <summary>
@@ -238,7 +238,7 @@ namespace NORTATRO.PELDEZA.SelfMain
             //方法传值
             QueueOrderType = info.QueueOrderType;
             ReturnSelfModel reSelf = new ReturnSelfModel();
-            reSelf.IsSuccess = ChangeQueueStatus(info.QueueId, ((int)QueueOrderStatus.Back).ToString().PadLeft(2, '0'), QueueOrderStatus.Back.ToString(), 1, info.SerialNumber, Convert.ToInt32(info.QueueNo), info.DoctorId, info.DepartmentId, info.RoomId);
+            reSelf.IsSuccess = ChangeQueueStatus(info.QueueId, ((int)QueueOrderStatus.Back).ToString().PadLeft(2, '0'), QueueOrderStatus.Back.ToString(), (int)QueueOrderStatus.Waiting, info.SerialNumber, Convert.ToInt32(info.QueueNo), info.DoctorId, info.DepartmentId, info.RoomId);
             return reSelf;
         }
 
@@ -322,7 +322,7 @@ namespace NORTATRO.PELDEZA.SelfMain
             queue.SourceID = QueueType;
             // JumpQueue returns 0 when it finds no slot. In that case the patient keeps the number
             // they were given, and a nonzero result replaces it.
-            int Jump = JumpQueue(PatiType, QueueType, SerialNumber, 1, doctorid, depId, roomid);//获取要插队的号
+            int Jump = JumpQueue(PatiType, QueueType, SerialNumber, (int)QueueOrderStatus.Waiting, doctorid, depId, roomid);//获取要插队的号
 
             //如果插队的话，把插队号赋给queue对象 插队会自动修改排序
             queue.QueueNO = Jump == 0 ? QueueNo : Jump;
