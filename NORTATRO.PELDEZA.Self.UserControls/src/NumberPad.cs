@@ -59,29 +59,29 @@ namespace NORTATRO.PELDEZA.Self.UserControls
         {
             add
             {
-                OkBtn local = okBtn;
-                OkBtn local2;
+                OkBtn current = okBtn;
+                OkBtn expected;
                 do
                 {
-                    local2 = local;
+                    expected = current;
                     // Lock-free add: if another thread replaced okBtn between the read and the
                     // swap, the combine is retried.
-                    OkBtn value2 = (OkBtn)Delegate.Combine(local2, value);
-                    local = System.Threading.Interlocked.CompareExchange<OkBtn>(ref okBtn, value2, local2);
+                    OkBtn updated = (OkBtn)Delegate.Combine(expected, value);
+                    current = System.Threading.Interlocked.CompareExchange<OkBtn>(ref okBtn, updated, expected);
                 }
-                while (local != local2);
+                while (current != expected);
             }
             remove
             {
-                OkBtn local = okBtn;
-                OkBtn local2;
+                OkBtn current = okBtn;
+                OkBtn expected;
                 do
                 {
-                    local2 = local;
-                    OkBtn value2 = (OkBtn)Delegate.Remove(local2, value);
-                    local = System.Threading.Interlocked.CompareExchange<OkBtn>(ref okBtn, value2, local2);
+                    expected = current;
+                    OkBtn updated = (OkBtn)Delegate.Remove(expected, value);
+                    current = System.Threading.Interlocked.CompareExchange<OkBtn>(ref okBtn, updated, expected);
                 }
-                while (local != local2);
+                while (current != expected);
             }
         }
         private System.ComponentModel.IContainer components = null;
