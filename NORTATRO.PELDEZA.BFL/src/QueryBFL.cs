@@ -402,7 +402,7 @@ namespace NORTATRO.PELDEZA.BFL
             {
                 // Queue numbers step by 5, which leaves gaps where later numbers can be slotted
                 // in. With no queue found, or a null QueueNO, the first number is 5.
-                int RoomNO = 5;
+                int NewQueueNo = 5;
                 // The maximum is taken per department, doctor, room and date, so each such
                 // combination keeps its own numbering.
                 Queue query = client.GetQueueMaxNo(OrdID, DictorID,RoomID, ValidDate);
@@ -413,10 +413,10 @@ namespace NORTATRO.PELDEZA.BFL
                         // The next number is the current maximum plus 5, so a maximum of 15 gives
                         // 20. int.Parse throws if QueueNO's text is not a whole number within int
                         // range.
-                        RoomNO = int.Parse(query.QueueNO.ToString()) + 5;
+                        NewQueueNo = int.Parse(query.QueueNO.ToString()) + 5;
                     }
                 }
-                return RoomNO;
+                return NewQueueNo;
             }
 
         }
