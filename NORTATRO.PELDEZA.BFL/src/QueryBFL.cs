@@ -126,11 +126,11 @@ namespace NORTATRO.PELDEZA.BFL
 
         #endregion
         #region 科室信息
-        public Department GetDepartmentByID(string GetDepartmentByID)
+        public Department GetDepartmentByID(string DepartmentID)
         {
             using (QueryContractClient client = new QueryContractClient())
             {
-                return client.GetDepartmentByID(GetDepartmentByID);
+                return client.GetDepartmentByID(DepartmentID);
             }
         }
 
