@@ -1,4 +1,4 @@
-/* Stand-in for the GWI desktop card reader's native library GWI_DesktopCardReader.dll (005 CardReaderHelper).
+/* Stand-in for the GWI desktop card reader's native library GWI_DesktopCardReader.dll (NORTATRO.PELDEZA.Common.CardReaderHelper).
    The card in the reader is the first line of the file named by GWI_CARD_FILE; an empty or missing file is an
    empty reader. Built with gcc into libGWI_DesktopCardReader.so, which Mono loads for "GWI_DesktopCardReader.dll". */
 #include <stdio.h>
