@@ -18,8 +18,7 @@ namespace NORTATRO.PELDEZA.Common
             {
                 // The time comes from a freshly generated ID, not from DateTime.Now, so callers
                 // share one time source.
-                DateTime dt = IDHelper.GetDateTimeWithoutMilliseconds(IDHelper.NewID());
-                return dt;
+                return IDHelper.GetDateTimeWithoutMilliseconds(IDHelper.NewID());
             }
         }
 
