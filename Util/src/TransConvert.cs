@@ -75,8 +75,7 @@ namespace Util
                 }
                 memberBindingList.Add(Expression.Bind(item, memberExpression));
             }
-            MemberInitExpression memberInitExpressions = Expression.MemberInit(Expression.New(targetType), memberBindingList);
-            return memberInitExpressions;
+            return Expression.MemberInit(Expression.New(targetType), memberBindingList);
         }
     }
 }
