@@ -26,14 +26,14 @@ namespace Util
             List<PropertyInfo> props = typeof(S).GetProperties(BindingFlags.Public | BindingFlags.Instance).Where(
                 p => p.CanRead).ToList();
             //属性赋值器的可写性判断
-            List<PropertyInfo> props2 = typeof(T).GetProperties(BindingFlags.Public | BindingFlags.Instance).Where(
+            List<PropertyInfo> writableProps = typeof(T).GetProperties(BindingFlags.Public | BindingFlags.Instance).Where(
                 p => p.CanWrite).ToList();
-            bool cb(PropertyInfo x)
+            bool hasWritableMatch(PropertyInfo x)
 
-                => props2.Where(y => y.Name == x.Name).Count() > 0;
+                => writableProps.Where(y => y.Name == x.Name).Count() > 0;
             // Assign throws while building if the two same-named properties have incompatible
             // types.
-            BinaryExpression cc(PropertyInfo p)
+            BinaryExpression assign(PropertyInfo p)
                 => Expression.Assign(
                     Expression.Property(
                         target
@@ -45,8 +45,8 @@ namespace Util
             //以上两个的可读性判断与可写性判断是为了对应匹配属性访问器与属性赋值器
             // 第一步的作用是从属性访问器中筛选出有属性赋值器的属性访问器
             //与此同时，过滤掉属性访问器中不可读的
-            IEnumerable<PropertyInfo> notReadableProps =
-                props.Where(cb);
+            IEnumerable<PropertyInfo> matchedProps =
+                props.Where(hasWritableMatch);
 
             /* Expression.Block和Expression.Assign是表达式树的东西，
                Block会生成一连串动作
@@ -54,7 +54,7 @@ namespace Util
                Expression.Assign 类似于赋值
             */
             var block = Expression.Block(
-                notReadableProps.Select(cc));
+                matchedProps.Select(assign));
 
             //最终的表达式 指向block 即 更改target的属性
             return Expression.Lambda<Action<S, T>>(
