@@ -16,10 +16,9 @@ namespace NORTATRO.PELDEZA.DAL
         public System.Collections.Generic.IList<NORTATRO.PELDEZA.Model.LinkCount> GetLinkCount()
         {
 
-            var ret = this.Session.BaseSession
+            return this.Session.BaseSession
                 .GetNamedQuery("GetLinkCount")
                 .List<NORTATRO.PELDEZA.Model.LinkCount>();
-            return ret;
 
         }
 
@@ -30,12 +29,11 @@ namespace NORTATRO.PELDEZA.DAL
         public System.Collections.Generic.IList<NORTATRO.PELDEZA.Model.LinkCount> GetJumpNobyDocAndDept(System.String DoctorID, System.String DepartmentID)
         {
 
-            var ret = this.Session.BaseSession
+            return this.Session.BaseSession
                 .GetNamedQuery("GetJumpNobyDocAndDept")
                 .SetAnsiString("DoctorID", DoctorID)
 .SetAnsiString("DepartmentID", DepartmentID)
                 .List<NORTATRO.PELDEZA.Model.LinkCount>();
-            return ret;
 
         }
 
@@ -46,7 +44,7 @@ namespace NORTATRO.PELDEZA.DAL
         public System.Collections.Generic.IList<NORTATRO.PELDEZA.Model.LinkCount> GetJumpNobyQueueTypeThree(System.String DoctorID, System.String SoureID, System.String DepartmentID, System.Int32 Interval, System.String QueueOrderType)
         {
 
-            var ret = this.Session.BaseSession
+            return this.Session.BaseSession
                 .GetNamedQuery("GetJumpNobyQueueTypeThree")
                 .SetAnsiString("DoctorID", DoctorID)
 .SetAnsiString("SourceID", SoureID)
@@ -54,7 +52,6 @@ namespace NORTATRO.PELDEZA.DAL
 .SetInt32("Interval", Interval)
 .SetAnsiString("QueueOrderType", QueueOrderType)
                 .List<NORTATRO.PELDEZA.Model.LinkCount>();
-            return ret;
 
         }
 
@@ -65,14 +62,13 @@ namespace NORTATRO.PELDEZA.DAL
         public System.Collections.Generic.IList<NORTATRO.PELDEZA.Model.LinkCount> GetJumpNobyQueueType(System.String Parameter, System.String pType, System.String DepartmentID, System.String QueueType)
         {
 
-            var ret = this.Session.BaseSession
+            return this.Session.BaseSession
                 .GetNamedQuery("GetJumpNobyQueueType")
                 .SetAnsiString("Parameter", Parameter)
 .SetAnsiString("pType", pType)
 .SetAnsiString("DepartmentID", DepartmentID)
 .SetAnsiString("CodeID", QueueType)
                 .List<NORTATRO.PELDEZA.Model.LinkCount>();
-            return ret;
 
         }
 
@@ -83,14 +79,13 @@ namespace NORTATRO.PELDEZA.DAL
         public System.Collections.Generic.IList<NORTATRO.PELDEZA.Model.LinkCount> GetCurrentQueueCount(System.String DepartmentID, System.String Parameter, System.String pType, System.DateTime RegDate)
         {
 
-            var ret = this.Session.BaseSession
+            return this.Session.BaseSession
                 .GetNamedQuery("GetCurrentQueueCount")
                 .SetAnsiString("Parameter", Parameter)
 .SetAnsiString("DepartmentID", DepartmentID)
 .SetAnsiString("pType", pType)
 .SetAnsiString("ValidDate", RegDate.ToShortDateString())
                 .List<NORTATRO.PELDEZA.Model.LinkCount>();
-            return ret;
         }
 
         /// <summary>
@@ -100,7 +95,7 @@ namespace NORTATRO.PELDEZA.DAL
         public System.Collections.Generic.IList<NORTATRO.PELDEZA.Model.LinkCount> GetJumpNobyDocAndDeptAndOrder(System.String DoctorID, System.String DepartmentID, System.Int32 Interval, System.String QueueType, System.String QueueOrderType, System.String IsNormalRscTp)
         {
 
-            var ret = this.Session.BaseSession
+            return this.Session.BaseSession
                 .GetNamedQuery("GetJumpNobyDocAndDeptAndOrder")
                 .SetAnsiString("DoctorID", DoctorID)
 .SetAnsiString("DepartmentID", DepartmentID)
@@ -109,7 +104,6 @@ namespace NORTATRO.PELDEZA.DAL
 .SetAnsiString("QueueOrderType", QueueOrderType)
 .SetAnsiString("IsNormalRscTp", IsNormalRscTp)
                 .List<NORTATRO.PELDEZA.Model.LinkCount>();
-            return ret;
         }
 
         /// <summary>
@@ -119,14 +113,13 @@ namespace NORTATRO.PELDEZA.DAL
         public System.Collections.Generic.IList<NORTATRO.PELDEZA.Model.LinkCount> GetWaitingQueueCount(System.String DepartmentID, System.String Parameter, System.String pType, System.DateTime RegDate)
         {
 
-            var ret = this.Session.BaseSession
+            return this.Session.BaseSession
                 .GetNamedQuery("GetCurrentQueueCount")
                 .SetAnsiString("Parameter", Parameter)
 .SetAnsiString("DepartmentID", DepartmentID)
 .SetAnsiString("pType", pType)
 .SetAnsiString("ValidDate", RegDate.ToShortDateString())
                 .List<NORTATRO.PELDEZA.Model.LinkCount>();
-            return ret;
 
         }
 

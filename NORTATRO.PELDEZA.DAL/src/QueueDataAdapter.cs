@@ -24,25 +24,23 @@ namespace NORTATRO.PELDEZA.DAL
                 this.Session.BaseSession.Clear();
                 // The window runs from midnight today to 50 minutes from now; at 09:30 it is 00:00
                 // to 10:20.
-                var ret = this.Session.BaseSession
+                return this.Session.BaseSession
                   .GetNamedQuery("GetQueueNew1")
                   .SetDateTime("BegionTime", System.Convert.ToDateTime(DateTime.Now.ToShortDateString()))
                   .SetDateTime("EndTime", DateTime.Now.AddMinutes(50))
                   .SetAnsiString("RoomID", RoomID)
                   .List<NORTATRO.PELDEZA.Model.Queue>();
-                return ret;
             }
             else
             {
                 this.Session.BaseSession.Clear();
-                var ret = this.Session.BaseSession
+                return this.Session.BaseSession
                     .GetNamedQuery("GetQueueNew2")
               .SetDateTime("BegionTime", System.Convert.ToDateTime(DateTime.Now.ToShortDateString()))
               .SetDateTime("EndTime", DateTime.Now.AddMinutes(50))
               .SetAnsiString("RoomID", RoomID)
                  .SetAnsiString("DoctorID", DoctorID)
                   .List<NORTATRO.PELDEZA.Model.Queue>();
-                return ret;
             }
 
         }
@@ -54,13 +52,12 @@ namespace NORTATRO.PELDEZA.DAL
         {
 
             this.Session.BaseSession.Clear();
-            var ret = this.Session.BaseSession
+            return this.Session.BaseSession
                 .GetNamedQuery("GetQueueOld")
                 .SetDateTime("BegionTime", System.Convert.ToDateTime(DateTime.Now.ToShortDateString()))
                 .SetDateTime("EndTime", DateTime.Now.AddMinutes(10))
                 .SetAnsiString("RoomID", RoomID)
                 .List<NORTATRO.PELDEZA.Model.Queue>();
-            return ret;
 
         }
 
@@ -71,13 +68,12 @@ namespace NORTATRO.PELDEZA.DAL
         public System.Collections.Generic.IList<NORTATRO.PELDEZA.Model.Queue> GetQueueAllShow(System.String DepartmentID)
         {
             this.Session.BaseSession.Clear();
-            var ret = this.Session.BaseSession
+            return this.Session.BaseSession
                 .GetNamedQuery("GetQueueAllShow")
                 .SetDateTime("BegionTime", System.Convert.ToDateTime(DateTime.Now.ToShortDateString()))
                 .SetDateTime("EndTime", DateTime.Now.AddMinutes(10))
                 .SetAnsiString("DepartmentID", DepartmentID)
                 .List<NORTATRO.PELDEZA.Model.Queue>();
-            return ret;
         }
 
         /// <summary>
@@ -195,22 +191,20 @@ namespace NORTATRO.PELDEZA.DAL
         public System.Collections.Generic.IList<NORTATRO.PELDEZA.Model.Queue> QueueNOMincount(int QueueNO, string DepartmentID)
         {
             this.Session.BaseSession.Clear();
-            var ret = this.Session.BaseSession
+            return this.Session.BaseSession
                 .GetNamedQuery("QueueNOMincount")
                 .SetAnsiString("DepartmentID", DepartmentID)
                 .SetInt32("QueueNO", QueueNO)
                 .List<NORTATRO.PELDEZA.Model.Queue>();
-            return ret;
         }
 
         public System.Collections.Generic.IList<NORTATRO.PELDEZA.Model.Queue> DepartmentIDcount(string PatiInfoID)
         {
             this.Session.BaseSession.Clear();
-            var ret = this.Session.BaseSession
+            return this.Session.BaseSession
                 .GetNamedQuery("DepartmentIDcount")
                 .SetAnsiString("PatiInfoID", PatiInfoID)
                 .List<NORTATRO.PELDEZA.Model.Queue>();
-            return ret;
         }
 
         public QueueDataAdapter()

@@ -17,11 +17,10 @@ namespace NORTATRO.PELDEZA.DAL
         public System.Collections.Generic.IList<NORTATRO.PELDEZA.Model.ViewDoctorCard> GetViewDoctorCard(System.String DeviceId)
         {
             this.Session.BaseSession.Clear();
-            var ret = this.Session.BaseSession
+            return this.Session.BaseSession
                 .GetNamedQuery("GetViewDoctorCard")
                 .SetAnsiString("DeviceId", DeviceId)
                 .List<NORTATRO.PELDEZA.Model.ViewDoctorCard>();
-            return ret;
         }
         /// <summary>
         /// 号源列表
@@ -29,7 +28,7 @@ namespace NORTATRO.PELDEZA.DAL
         public IList<ViewDoctorCard> GetViewDoctorCardByPage(string DeviceId, int IsVisit, string PageSize, string Page,int Expert)
         {
             this.Session.BaseSession.Clear();
-            var ret = this.Session.BaseSession
+            return this.Session.BaseSession
                 .GetNamedQuery("GetViewDoctorCardByPage")
                 .SetAnsiString("DeviceId", DeviceId)
                 .SetInt32("IsVisit", IsVisit)
@@ -37,7 +36,6 @@ namespace NORTATRO.PELDEZA.DAL
                 .SetAnsiString("PAGE", Page)
                 .SetInt32("EXPERT", Expert)
                 .List<NORTATRO.PELDEZA.Model.ViewDoctorCard>();
-            return ret;
         }
 
         /// <summary>
@@ -46,7 +44,7 @@ namespace NORTATRO.PELDEZA.DAL
         public IList<ViewDoctorCard> GetViewDoctorCardTodayByPage(string DeviceId, int IsVisit, string PageSize, string Page,int Expert)
         {
             this.Session.BaseSession.Clear();
-            var ret = this.Session.BaseSession
+            return this.Session.BaseSession
                 .GetNamedQuery("GetViewDoctorCardTodayByPage")
                 .SetAnsiString("DeviceId", DeviceId)
                 .SetInt32("IsVisit", IsVisit)
@@ -54,7 +52,6 @@ namespace NORTATRO.PELDEZA.DAL
                 .SetAnsiString("PAGE", Page)
                 .SetInt32("EXPERT", Expert)
                 .List<NORTATRO.PELDEZA.Model.ViewDoctorCard>();
-            return ret;
         }
         /// <summary>
         /// 医生在岗列表
@@ -62,27 +59,25 @@ namespace NORTATRO.PELDEZA.DAL
         public System.Collections.Generic.IList<NORTATRO.PELDEZA.Model.ViewDoctorCard> GetViewDoctorScheduleStyleE(System.String DeviceId, System.String PageSize, System.String Page, int Expert)
         {
             this.Session.BaseSession.Clear();
-            var ret = this.Session.BaseSession
+            return this.Session.BaseSession
                .GetNamedQuery("GetViewDoctorScheduleStyleE")
                .SetAnsiString("DeviceId", DeviceId)
                .SetAnsiString("PAGESIZE", PageSize)
                .SetAnsiString("PAGE", Page)  
                .SetInt32("EXPERT", Expert)
                 .List<NORTATRO.PELDEZA.Model.ViewDoctorCard>();
-            return ret;
         }
 
         public System.Collections.Generic.IList<NORTATRO.PELDEZA.Model.ViewDoctorCard> GetViewDoctorScheduleTodayStyleE(System.String DeviceId, System.String PageSize, System.String Page, int Expert)
         {
             this.Session.BaseSession.Clear();
-            var ret = this.Session.BaseSession
+            return this.Session.BaseSession
                .GetNamedQuery("GetViewDoctorScheduleTodayStyleE")
                .SetAnsiString("DeviceId", DeviceId)
                .SetAnsiString("PAGESIZE", PageSize)
                .SetAnsiString("PAGE", Page)  
                .SetInt32("EXPERT", Expert)
                 .List<NORTATRO.PELDEZA.Model.ViewDoctorCard>();
-            return ret;
         }
 
         /// <summary>
@@ -91,10 +86,9 @@ namespace NORTATRO.PELDEZA.DAL
         public System.Collections.Generic.IList<NORTATRO.PELDEZA.Model.ViewDoctorCard> GetViewDoctorCardmeltevo()
         {
             this.Session.BaseSession.Clear();
-            var ret = this.Session.BaseSession
+            return this.Session.BaseSession
                 .GetNamedQuery("GetViewDoctorCardmeltevo")
                 .List<NORTATRO.PELDEZA.Model.ViewDoctorCard>();
-            return ret;
         }
 
         public ViewDoctorCardDataAdapter()

@@ -18,14 +18,13 @@ namespace NORTATRO.PELDEZA.DAL
         public System.Collections.Generic.IList<NORTATRO.PELDEZA.Model.ViewDoctorSchedule> GetViewDoctorSchedule(System.String DeviceId,System.String Page, System.String PageSize,int Expert)
         {
             this.Session.BaseSession.Clear();
-            var ret = this.Session.BaseSession
+            return this.Session.BaseSession
                 .GetNamedQuery("GetViewDoctorSchedule")
                 .SetAnsiString("DeviceId", DeviceId)
                 .SetAnsiString("PAGE", Page)
                 .SetAnsiString("PAGESIZE", PageSize)
                 .SetInt32("EXPERT", Expert)
                 .List<NORTATRO.PELDEZA.Model.ViewDoctorSchedule>();
-            return ret;
         }
         /// <summary>
         /// 医生资源
@@ -33,14 +32,13 @@ namespace NORTATRO.PELDEZA.DAL
         public System.Collections.Generic.IList<NORTATRO.PELDEZA.Model.ViewDoctorSchedule> GetViewDoctorResource(System.String DeviceId,System.String Page, System.String PageSize,int Expert)
         {
             this.Session.BaseSession.Clear();
-            var ret = this.Session.BaseSession
+            return this.Session.BaseSession
                .GetNamedQuery("GetViewDoctorResource")
                .SetAnsiString("DeviceId", DeviceId)
                 .SetAnsiString("PAGE", Page)
                 .SetAnsiString("PAGESIZE", PageSize)
                 .SetInt32("EXPERT", Expert)
                   .List<NORTATRO.PELDEZA.Model.ViewDoctorSchedule>();
-            return ret;
         }
 
 

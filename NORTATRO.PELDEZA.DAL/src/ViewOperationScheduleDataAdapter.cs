@@ -18,12 +18,11 @@ namespace NORTATRO.PELDEZA.DAL
         public System.Collections.Generic.IList<NORTATRO.PELDEZA.Model.ViewOperationSchedule> GetViewOperationScheduleList(System.String DeviceId,System.String isFamilyarea)
         {
             this.Session.BaseSession.Clear();
-            var ret = this.Session.BaseSession
+            return this.Session.BaseSession
                 .GetNamedQuery("GetViewOperationScheduleList")
                 .SetAnsiString("DeviceId", DeviceId)
                 .SetAnsiString("isFamilyarea", isFamilyarea)
                 .List<NORTATRO.PELDEZA.Model.ViewOperationSchedule>();
-            return ret;
 
         }
 

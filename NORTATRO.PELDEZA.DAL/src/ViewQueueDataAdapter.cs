@@ -22,12 +22,11 @@ namespace NORTATRO.PELDEZA.DAL
         public System.Collections.Generic.IList<NORTATRO.PELDEZA.Model.ViewQueue> GetViewDocCallQueue(System.String DoctorID, System.String DepartmentID)
         {
             this.Session.BaseSession.Clear();
-            var ret = this.Session.BaseSession
+            return this.Session.BaseSession
                 .GetNamedQuery("GetViewDocCallQueue")
                 .SetAnsiString("DoctorID", DoctorID)
               .SetAnsiString("DepartmentID", DepartmentID)
                 .List<NORTATRO.PELDEZA.Model.ViewQueue>();
-            return ret;
 
         }
         /// <summary>
@@ -36,12 +35,11 @@ namespace NORTATRO.PELDEZA.DAL
         public System.Collections.Generic.IList<NORTATRO.PELDEZA.Model.ViewQueue> GetViewDocCallQueueForPharmacyStyleD(System.String DoctorID, System.String DepartmentID)
         {
             this.Session.BaseSession.Clear();
-            var ret = this.Session.BaseSession
+            return this.Session.BaseSession
                 .GetNamedQuery("GetViewDocCallQueueForPharmacyStyleD")
                 .SetAnsiString("DoctorID", DoctorID)
               .SetAnsiString("DepartmentID", DepartmentID)
                 .List<NORTATRO.PELDEZA.Model.ViewQueue>();
-            return ret;
 
         }
         /// <summary>
@@ -50,10 +48,9 @@ namespace NORTATRO.PELDEZA.DAL
         public System.Collections.Generic.IList<NORTATRO.PELDEZA.Model.ViewQueue> GetViewDocCallQueueALL()
         {
             this.Session.BaseSession.Clear();
-            var ret = this.Session.BaseSession
+            return this.Session.BaseSession
               .GetNamedQuery("GetViewDocCallQueueALL")
               .List<NORTATRO.PELDEZA.Model.ViewQueue>();
-            return ret;
 
         }
         /// <summary>
@@ -71,12 +68,11 @@ namespace NORTATRO.PELDEZA.DAL
                 // converts to 0.
                 day = Convert.ToInt32(RegistrationValidate) * -1;
             }
-            var ret = this.Session.BaseSession
+            return this.Session.BaseSession
                .GetNamedQuery("GetViewQueueByPatiInfo_GzrmyyontNurseID")
                .SetAnsiString("Input", Input)
                .SetInt32("RegistrationValidate", day)
                .List<NORTATRO.PELDEZA.Model.ViewQueue>();
-            return ret;
         }
         /// <summary>
         /// 显示药师接收到病人后的队列
@@ -84,12 +80,11 @@ namespace NORTATRO.PELDEZA.DAL
         public System.Collections.Generic.IList<NORTATRO.PELDEZA.Model.ViewQueue> GetViewPharmacyCallQueue(System.String DoctorID, System.String DepartmentID)
         {
             this.Session.BaseSession.Clear();
-            var ret = this.Session.BaseSession
+            return this.Session.BaseSession
                 .GetNamedQuery("GetViewPharmacyCallQueue")
                 .SetAnsiString("DoctorID", DoctorID)
               .SetAnsiString("DepartmentID", DepartmentID)
                 .List<NORTATRO.PELDEZA.Model.ViewQueue>();
-            return ret;
         }
         /// <summary>
         /// 显示医生在候诊或过号时候的队列(根据设备号查询）
@@ -97,12 +92,11 @@ namespace NORTATRO.PELDEZA.DAL
         public System.Collections.Generic.IList<NORTATRO.PELDEZA.Model.ViewQueue> GetViewDocCallQueueByDeviceId(System.String DeviceId, System.String Type)
         {
             this.Session.BaseSession.Clear();
-            var ret = this.Session.BaseSession
+            return this.Session.BaseSession
               .GetNamedQuery("GetViewDocCallQueueByDeviceId")
               .SetAnsiString("DeviceId", DeviceId)
                .SetAnsiString("Type", Type)
               .List<NORTATRO.PELDEZA.Model.ViewQueue>();
-            return ret;
         }
         /// <summary>
         /// 药师窗口排队记数
@@ -110,13 +104,12 @@ namespace NORTATRO.PELDEZA.DAL
         public System.Collections.Generic.IList<NORTATRO.PELDEZA.Model.ViewQueue> PharmacyViewRedayPatiModelisall(System.String DeviceId, System.String Type)
         {
             this.Session.BaseSession.Clear();
-            var ret = this.Session.BaseSession
+            return this.Session.BaseSession
               .GetNamedQuery("PharmacyViewRedayPatiModelisall")
               .SetAnsiString("DeviceId", DeviceId)
                 .SetAnsiString("Type", Type)
               .List<NORTATRO.PELDEZA.Model.ViewQueue>();
 
-            return ret;
         }
         /// <summary>
         ///药师普通样式
@@ -124,12 +117,11 @@ namespace NORTATRO.PELDEZA.DAL
         public System.Collections.Generic.IList<NORTATRO.PELDEZA.Model.ViewQueue> PharmacyViewRedayPatiModelisnotall(System.String DeviceId, System.String Type)
         {
             this.Session.BaseSession.Clear();
-            var ret = this.Session.BaseSession
+            return this.Session.BaseSession
               .GetNamedQuery("PharmacyViewRedayPatiModelisnotall")
               .SetAnsiString("DeviceId", DeviceId)
               .SetAnsiString("Type", Type)
               .List<NORTATRO.PELDEZA.Model.ViewQueue>();
-            return ret;
         }
         /// <summary>
         /// 医生的普通样式
@@ -137,12 +129,11 @@ namespace NORTATRO.PELDEZA.DAL
         public System.Collections.Generic.IList<NORTATRO.PELDEZA.Model.ViewQueue> GetNormalQueueByDeviceId(System.String DeviceId, System.String Type)
         {
             this.Session.BaseSession.Clear();
-            var ret = this.Session.BaseSession
+            return this.Session.BaseSession
               .GetNamedQuery("GetNormalQueueByDeviceId")
               .SetAnsiString("DeviceId", DeviceId)
               .SetAnsiString("Type", Type)
               .List<NORTATRO.PELDEZA.Model.ViewQueue>();
-            return ret;
         }
         /// <summary>
         /// 根据科室ID和房间ID查询
@@ -151,12 +142,11 @@ namespace NORTATRO.PELDEZA.DAL
         {
 
             this.Session.BaseSession.Clear();
-            var ret = this.Session.BaseSession
+            return this.Session.BaseSession
                 .GetNamedQuery("GetViewDocCallQueueByRoomID")
                 .SetAnsiString("RoomID", RoomID)
               .SetAnsiString("DepartmentID", DepartmentID)
                 .List<NORTATRO.PELDEZA.Model.ViewQueue>();
-            return ret;
         }
 
         /// <summary>
@@ -166,13 +156,12 @@ namespace NORTATRO.PELDEZA.DAL
         public IList<ViewQueue> GetViewDocCallQueueByRoomIDandOrgID(string org, string roomID, string ValidDate)
         {
             this.Session.BaseSession.Clear();
-            var ret = this.Session.BaseSession
+            return this.Session.BaseSession
                 .GetNamedQuery("GetViewDocCallQueueByRoomIDandOrgID")
               .SetAnsiString("DepartmentID", org)
                  .SetAnsiString("RoomID", roomID)
               .SetAnsiString("ValidDate", ValidDate)
                 .List<NORTATRO.PELDEZA.Model.ViewQueue>();
-            return ret;
         }
         /// <summary>
         /// 根据卡号和日期检索病人队列
@@ -180,13 +169,12 @@ namespace NORTATRO.PELDEZA.DAL
         public NORTATRO.PELDEZA.Model.ViewQueue GetViewDocCallQueueByCardandDate(string PatiCard, string ValidDate)
         {
             this.Session.BaseSession.Clear();
-            var ret = this.Session.BaseSession
+            return this.Session.BaseSession
                 .GetNamedQuery("GetViewDocCallQueueByCardandDate")
               .SetAnsiString("PatiCard", PatiCard)
              .SetAnsiString("ValidDate", ValidDate)
                 .List<NORTATRO.PELDEZA.Model.ViewQueue>()
                 .FirstOrDefault();
-            return ret;
         }
         /// <summary>
         /// 根据队列号查询药房队列
@@ -194,11 +182,10 @@ namespace NORTATRO.PELDEZA.DAL
         public System.Collections.Generic.IList<NORTATRO.PELDEZA.Model.ViewQueue> GetDrugQueueModelByQueueNo(System.String QueueNO)
         {
             this.Session.BaseSession.Clear();
-            var ret = this.Session.BaseSession
+            return this.Session.BaseSession
                 .GetNamedQuery("GetDrugQueueModelByQueueNo")
                 .SetAnsiString("QueueNO", QueueNO)
                 .List<NORTATRO.PELDEZA.Model.ViewQueue>();
-            return ret;
         }
 
         /// <summary>
@@ -207,13 +194,12 @@ namespace NORTATRO.PELDEZA.DAL
         public System.Collections.Generic.IList<NORTATRO.PELDEZA.Model.ViewQueue> GetViewDocQueueByRoomOrDoc(System.String Parameter, System.String strType, System.String DepartmentID)
         {
             this.Session.BaseSession.Clear();
-            var ret = this.Session.BaseSession
+            return this.Session.BaseSession
                 .GetNamedQuery("GetViewDocQueueByRoomOrDoc")
                 .SetAnsiString("Parameter", Parameter)
               .SetAnsiString("Type", strType)
               .SetAnsiString("DepartmentID", DepartmentID)
                 .List<NORTATRO.PELDEZA.Model.ViewQueue>();
-            return ret;
 
         }
 
@@ -224,12 +210,11 @@ namespace NORTATRO.PELDEZA.DAL
         {
 
             this.Session.BaseSession.Clear();
-            var ret = this.Session.BaseSession
+            return this.Session.BaseSession
                 .GetNamedQuery("GetViewQueueByPatiInfo")
                 .SetAnsiString("NurseID", NurseID)
                 .SetAnsiString("Input", Input)
                 .List<NORTATRO.PELDEZA.Model.ViewQueue>();
-            return ret;
         }
         /// <summary>
         /// 查询队列是否存在
@@ -237,11 +222,10 @@ namespace NORTATRO.PELDEZA.DAL
         public bool IsGetPatiInfo(System.String Input)
         {
             this.Session.BaseSession.Clear();
-            var ret = this.Session.BaseSession
+            return this.Session.BaseSession
                 .GetNamedQuery("GetViewQueueByPatiInfoNoNurse")
                 .SetAnsiString("Input", Input)
                 .List<NORTATRO.PELDEZA.Model.ViewQueue>().Count() > 0;
-            return ret;
         }
         /// <summary>
         /// 查流水号
@@ -249,11 +233,10 @@ namespace NORTATRO.PELDEZA.DAL
         public System.Collections.Generic.IList<NORTATRO.PELDEZA.Model.ViewQueue> GetViewQueueBySerialNumber(System.String SerialNumber)
         {
             this.Session.BaseSession.Clear();
-            var ret = this.Session.BaseSession
+            return this.Session.BaseSession
                 .GetNamedQuery("GetViewQueueBySerialNumber")
                 .SetAnsiString("SerialNumber", SerialNumber)
                 .List<NORTATRO.PELDEZA.Model.ViewQueue>();
-            return ret;
         }
         /// <summary>
         /// 根据医生ID统计医生队列数
@@ -261,34 +244,31 @@ namespace NORTATRO.PELDEZA.DAL
         public IList<ViewQueue> GetViewQueueSum(string DoctorId, string DepartmentID)
         {
             this.Session.BaseSession.Clear();
-            var ret = this.Session.BaseSession
+            return this.Session.BaseSession
                 .GetNamedQuery("GetViewQueueSum")
                 .SetAnsiString("DoctorId", DoctorId)
                   .SetAnsiString("DepartmentID", DepartmentID)
                 .List<NORTATRO.PELDEZA.Model.ViewQueue>();
-            return ret;
         }
 
         public IList<ViewQueue> GetTechnicalViewQueueSum(string RoomId, string DepartmentID)
         {
             this.Session.BaseSession.Clear();
-            var ret = this.Session.BaseSession
+            return this.Session.BaseSession
                 .GetNamedQuery("GetTechnicalViewQueueSum")
                 .SetAnsiString("RoomID", RoomId)
                   .SetAnsiString("DepartmentID", DepartmentID)
                 .List<NORTATRO.PELDEZA.Model.ViewQueue>();
-            return ret;
         }
 
         public System.Collections.Generic.IList<NORTATRO.PELDEZA.Model.ViewQueue> GetViewQueueByPatiInfo_ZZJ(System.String Input, System.String depId)
         {
             this.Session.BaseSession.Clear();
-            var ret = this.Session.BaseSession
+            return this.Session.BaseSession
                .GetNamedQuery("GetViewQueueByPatiInfo_ZZJ")
                .SetAnsiString("Input", Input)
                .SetAnsiString("DepId", depId)
                .List<NORTATRO.PELDEZA.Model.ViewQueue>();
-            return ret;
         }
 
         /// <summary>
@@ -297,11 +277,10 @@ namespace NORTATRO.PELDEZA.DAL
         public System.Collections.Generic.IList<NORTATRO.PELDEZA.Model.ViewQueue> GetPatiNameByHis(System.String PatiCardID)
         {
             this.Session.BaseSession.Clear();
-            var ret = this.Session.BaseSession
+            return this.Session.BaseSession
                 .GetNamedQuery("GetPatiNameByHis")
                 .SetAnsiString("PatiCardID", PatiCardID)
                 .List<NORTATRO.PELDEZA.Model.ViewQueue>();
-            return ret;
         }
 
         public ViewQueueDataAdapter()

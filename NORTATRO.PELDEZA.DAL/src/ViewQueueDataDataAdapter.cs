@@ -16,32 +16,29 @@ namespace NORTATRO.PELDEZA.DAL
         public System.Collections.Generic.IList<NORTATRO.PELDEZA.Model.ViewQueueData> GetViewQueueByDocbyDeviceId2(System.String DeviceId)
         {
 
-            var ret = this.Session.BaseSession
+            return this.Session.BaseSession
                 .GetNamedQuery("GetViewQueueByDocbyDeviceId2")
                 .SetAnsiString("DeviceId", DeviceId)
                 .List<NORTATRO.PELDEZA.Model.ViewQueueData>();
-            return ret;
 
         }
 
         public System.Collections.Generic.IList<NORTATRO.PELDEZA.Model.ViewQueueData> GetViewQueueByDocbyDeviceId4(System.String DeviceId)
         {
 
-            var ret = this.Session.BaseSession
+            return this.Session.BaseSession
                 .GetNamedQuery("GetViewQueueByDocbyDeviceId4")
                 .SetAnsiString("DeviceId", DeviceId)
                 .List<NORTATRO.PELDEZA.Model.ViewQueueData>();
-            return ret;
         }
 
         public System.Collections.Generic.IList<NORTATRO.PELDEZA.Model.ViewQueueData> GetViewQueueByRoombyDeviceIdForTec(System.String DeviceId)
         {
 
-            var ret = this.Session.BaseSession
+            return this.Session.BaseSession
                 .GetNamedQuery("GetViewQueueByRoombyDeviceIdForTec")
                 .SetAnsiString("DeviceId", DeviceId)
                 .List<NORTATRO.PELDEZA.Model.ViewQueueData>();
-            return ret;
         }
 
         public ViewQueueDataDataAdapter()

@@ -21,11 +21,10 @@ namespace NORTATRO.PELDEZA.DAL
         public System.Collections.Generic.IList<NORTATRO.PELDEZA.Model.ViewShow> GetViewShowDepartment(System.String deptTp)
         {
             this.Session.BaseSession.Clear();
-            var ret = this.Session.BaseSession
+            return this.Session.BaseSession
                 .GetNamedQuery("GetViewShowDepartment")
                 .SetAnsiString("DeptTp", deptTp)
                 .List<NORTATRO.PELDEZA.Model.ViewShow>();
-            return ret;
         }
         /// <summary>
         /// 根据科室Id获取房间
@@ -33,11 +32,10 @@ namespace NORTATRO.PELDEZA.DAL
         public System.Collections.Generic.IList<NORTATRO.PELDEZA.Model.ViewShow> GetViewShowRoom(System.String DeptId)
         {
             this.Session.BaseSession.Clear();
-            var ret = this.Session.BaseSession
+            return this.Session.BaseSession
                 .GetNamedQuery("GetViewShowRoom")
                 .SetAnsiString("DeptId", DeptId)
                 .List<NORTATRO.PELDEZA.Model.ViewShow>();
-            return ret;
         }
         /// <summary>
         /// 通过服务号获得科室名称
@@ -46,11 +44,10 @@ namespace NORTATRO.PELDEZA.DAL
         public NORTATRO.PELDEZA.Model.ViewShow ImportData(string ImportName)
         {
             this.Session.BaseSession.Clear();
-            var ret = this.Session.BaseSession
+            return this.Session.BaseSession
                 .GetNamedQuery("ImportData")
                 .SetAnsiString("ImportName", ImportName)
                 .UniqueResult<NORTATRO.PELDEZA.Model.ViewShow>();
-            return ret;
         }
 
         /// <summary>
@@ -60,23 +57,21 @@ namespace NORTATRO.PELDEZA.DAL
         public IList<ViewShow> GetOverQueueListByDept(string DeviceId, string Type)
         {
             this.Session.BaseSession.Clear();
-            var ret = this.Session.BaseSession
+            return this.Session.BaseSession
               .GetNamedQuery("GetOverQueueListByDept")
               .SetAnsiString("DeviceId", DeviceId)
                .SetAnsiString("Type", Type)
               .List<NORTATRO.PELDEZA.Model.ViewShow>();
-            return ret;
 
         }
         public IList<ViewShow> GetOverQueueListByRoom(string DeviceId, string Type)
         {
             this.Session.BaseSession.Clear();
-            var ret = this.Session.BaseSession
+            return this.Session.BaseSession
                .GetNamedQuery("GetOverQueueListByRoom")
                .SetAnsiString("DeviceId", DeviceId)
                .SetAnsiString("Type", Type)
                .List<NORTATRO.PELDEZA.Model.ViewShow>();
-            return ret;
         }
         /// <summary>
         /// 根据RoomNum 获取终端
@@ -84,34 +79,31 @@ namespace NORTATRO.PELDEZA.DAL
         public IList<ViewShow> GetRoomMTerminal(string DeptId, string RoomNum)
         {
             this.Session.BaseSession.Clear();
-            var ret = this.Session.BaseSession
+            return this.Session.BaseSession
               .GetNamedQuery("GetRoomMTerminal")
               .SetAnsiString("DeptId", DeptId)
               .SetAnsiString("RoomNum", RoomNum)
               .List<NORTATRO.PELDEZA.Model.ViewShow>();
-            return ret;
         }
 
         public System.Collections.Generic.IList<NORTATRO.PELDEZA.Model.ViewShow> GetBindRoomByDeviceId(System.String DeviceId)
         {
 
             this.Session.BaseSession.Clear();
-            var ret = this.Session.BaseSession
+            return this.Session.BaseSession
                 .GetNamedQuery("GetBindRoomByDeviceId")
                 .SetAnsiString("DeviceId", DeviceId)
                 .List<NORTATRO.PELDEZA.Model.ViewShow>();
-            return ret;
         }
 
         public System.Collections.Generic.IList<NORTATRO.PELDEZA.Model.ViewShow> GetBindRoomByDeviceIdFromRoomId(System.String DeviceId)
         {
 
             this.Session.BaseSession.Clear();
-            var ret = this.Session.BaseSession
+            return this.Session.BaseSession
                 .GetNamedQuery("GetBindRoomByDeviceIdFromRoomId")
                 .SetAnsiString("DeviceId", DeviceId)
                 .List<NORTATRO.PELDEZA.Model.ViewShow>();
-            return ret;
         }
 
         /// <summary>
@@ -120,11 +112,10 @@ namespace NORTATRO.PELDEZA.DAL
         public System.Collections.Generic.IList<NORTATRO.PELDEZA.Model.ViewShow> GetViewShowRoomByDeviceID(System.String DeviceId)
         {
             this.Session.BaseSession.Clear();
-            var ret = this.Session.BaseSession
+            return this.Session.BaseSession
                 .GetNamedQuery("GetViewShowRoomByDeviceID")
                 .SetAnsiString("DeviceId", DeviceId)
                 .List<NORTATRO.PELDEZA.Model.ViewShow>();
-            return ret;
         }
         /// <summary>
         /// 查询医生号
@@ -132,12 +123,11 @@ namespace NORTATRO.PELDEZA.DAL
         public System.Collections.Generic.IList<NORTATRO.PELDEZA.Model.ViewShow> GetBindDeviceIdByDeptIDandRoomID(string DepartmentID, string RoomID)
         {
             this.Session.BaseSession.Clear();
-            var ret = this.Session.BaseSession
+            return this.Session.BaseSession
                 .GetNamedQuery("GetBindDeviceIdByDeptIDandRoomID")
                 .SetAnsiString("DepartmentID", DepartmentID)
                 .SetAnsiString("AddressID", RoomID)
                 .List<NORTATRO.PELDEZA.Model.ViewShow>();
-            return ret;
         }
         /// <summary>
         /// 查询医生号 无房间
@@ -145,11 +135,10 @@ namespace NORTATRO.PELDEZA.DAL
         public System.Collections.Generic.IList<NORTATRO.PELDEZA.Model.ViewShow> GetBindDeviceIdByDeptID(string DepartmentID)
         {
             this.Session.BaseSession.Clear();
-            var ret = this.Session.BaseSession
+            return this.Session.BaseSession
                 .GetNamedQuery("GetBindDeviceIdByDeptID")
                 .SetAnsiString("DepartmentID", DepartmentID)
                 .List<NORTATRO.PELDEZA.Model.ViewShow>();
-            return ret;
         }
 
 
