@@ -27,7 +27,7 @@ namespace NORTATRO.PELDEZA.DAL
             // bounds are built by turning the date into a string and parsing it back, which
             // depends on the current culture reading its own short date format. A row stamped in
             // the final second, after 23:59:59.000, falls outside the range.
-            DateTime beiliningtime = Convert.ToDateTime(calldatetime.ToShortDateString() + " 00:00:00");
+            DateTime begintime = Convert.ToDateTime(calldatetime.ToShortDateString() + " 00:00:00");
             DateTime endtime = Convert.ToDateTime(calldatetime.ToShortDateString() + " 23:59:59");
 
             // SetParameterList is given a one-element array, so DepartmentID is bound as a one-element
@@ -35,7 +35,7 @@ namespace NORTATRO.PELDEZA.DAL
             // in the named query.
             return this.Session.BaseSession.GetNamedQuery("GetCallQueue")
                 .SetParameterList("DepartmentID", new[] { DepartmentID })
-                .SetDateTime("begiontime", beiliningtime)
+                .SetDateTime("begiontime", begintime)
                 .SetDateTime("endtime", endtime)
                 .SetAnsiString("CallState", CallState)
                 .List<CallQueue>();
@@ -50,11 +50,11 @@ namespace NORTATRO.PELDEZA.DAL
             // The day window is built the same way as in GetCallQueue, and it is the only filter.
             // The query therefore returns that whole day across all departments.
             this.Session.BaseSession.Clear();
-            DateTime beiliningtime = Convert.ToDateTime(calldatetime.ToShortDateString() + " 00:00:00");
+            DateTime begintime = Convert.ToDateTime(calldatetime.ToShortDateString() + " 00:00:00");
             DateTime endtime = Convert.ToDateTime(calldatetime.ToShortDateString() + " 23:59:59");
 
             return this.Session.BaseSession.GetNamedQuery("GetAllCallQueue")
-                .SetDateTime("begiontime", beiliningtime)
+                .SetDateTime("begiontime", begintime)
                 .SetDateTime("endtime", endtime)
                 .List<CallQueue>();
         }
@@ -71,13 +71,13 @@ namespace NORTATRO.PELDEZA.DAL
             // Top is passed to SetMaxResults and caps the number of rows. The order of those rows,
             // and so which ones count as "latest", is decided by the named query.
             this.Session.BaseSession.Clear();
-            DateTime beiliningtime = Convert.ToDateTime(CallDate.ToShortDateString() + " 00:00:00");
+            DateTime begintime = Convert.ToDateTime(CallDate.ToShortDateString() + " 00:00:00");
             DateTime endtime = Convert.ToDateTime(CallDate.ToShortDateString() + " 23:59:59");
 
             // The parameter names "CallERID" and "begiontime" are spelled exactly as the named
             // query binds them.
             return this.Session.BaseSession.GetNamedQuery("GetLastCallQueue")
-                .SetDateTime("begiontime", beiliningtime)
+                .SetDateTime("begiontime", begintime)
                 .SetDateTime("endtime", endtime)
                 .SetAnsiString("DepartmentID", DeptId)
                 .SetAnsiString("CallERID", CallerID)
@@ -95,12 +95,12 @@ namespace NORTATRO.PELDEZA.DAL
         {
             // The clearing of the session and the start bound share one line. The QueueOrderType
             // value is bound to the query parameter "BK1".
-            this.Session.BaseSession.Clear(); DateTime beiliningtime = Convert.ToDateTime(calldatetime.ToShortDateString() + " 00:00:00");
+            this.Session.BaseSession.Clear(); DateTime begintime = Convert.ToDateTime(calldatetime.ToShortDateString() + " 00:00:00");
             DateTime endtime = Convert.ToDateTime(calldatetime.ToShortDateString() + " 23:59:59");
 
             return this.Session.BaseSession.GetNamedQuery("GetCallQueuebyBK1")
                 .SetAnsiString("BK1", QueueOrderType)
-                .SetDateTime("begiontime", beiliningtime)
+                .SetDateTime("begiontime", begintime)
                 .SetDateTime("endtime", endtime)
                 .SetAnsiString("CallState", CallState)
                 .List<CallQueue>();
