@@ -31,20 +31,12 @@ namespace com.talsaria.Core.Utility
 
         private void Delay(object param)
         {
-            object obj2;
-            Monitor.Enter(obj2 = this.suspendLock);
-            try
+            lock (this.suspendLock)
             {
                 this.iSuspend++;
             }
-            finally
-            {
-                Monitor.Exit(obj2);
-            }
             Thread.Sleep((int)param);
-            object obj3;
-            Monitor.Enter(obj3 = this.suspendLock);
-            try
+            lock (this.suspendLock)
             {
                 if (--this.iSuspend != 0)
                 {
@@ -56,10 +48,6 @@ namespace com.talsaria.Core.Utility
                 }
                 this.IsCallingBack = true;
             }
-            finally
-            {
-                Monitor.Exit(obj3);
-            }
             try
             {
                 this.CallBack(this.Argument);
@@ -70,15 +58,9 @@ namespace com.talsaria.Core.Utility
             }
             finally
             {
-                object obj4;
-                Monitor.Enter(obj4 = this.suspendLock);
-                try
+                lock (this.suspendLock)
                 {
                     this.IsCallingBack = false;
-                }
-                finally
-                {
-                    Monitor.Exit(obj4);
                 }
             }
         }
