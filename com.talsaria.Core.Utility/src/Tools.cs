@@ -133,9 +133,9 @@ namespace com.talsaria.Core.Utility
                             }
                             else
                             {
-                                object obj2 = Activator.CreateInstance(tp);
-                                DeeplyCopy(ie.Current, obj2);
-                                items.Add(obj2);
+                                object copy = Activator.CreateInstance(tp);
+                                DeeplyCopy(ie.Current, copy);
+                                items.Add(copy);
                             }
                         }
                     }
@@ -152,9 +152,9 @@ namespace com.talsaria.Core.Utility
                             }
                             else
                             {
-                                object obj3 = Activator.CreateInstance(tp);
-                                DeeplyCopy(ie.Current, obj3);
-                                list.Add(obj3);
+                                object copy = Activator.CreateInstance(tp);
+                                DeeplyCopy(ie.Current, copy);
+                                list.Add(copy);
                             }
                         }
                         dst_pi.SetValue(dst, list.ToArray(tp), null);
