@@ -197,16 +197,16 @@ namespace com.talsaria.Core.Utility
 
         public static string CalculatePatientAge(DateTime birthday)
         {
-            TimeSpan ts = (TimeSpan) (DateTime.Now - birthday);
+            TimeSpan ts = DateTime.Now - birthday;
             if (ts.TotalDays < 30.0)
             {
                 return $"{Convert.ToInt32(Math.Floor(ts.TotalDays))}天";
             }
             if (ts.TotalDays < 365.0)
             {
-                return $"{Convert.ToInt32(Math.Floor((double) (ts.TotalDays / 30.0)))}月";
+                return $"{Convert.ToInt32(Math.Floor(ts.TotalDays / 30.0))}月";
             }
-            return $"{Convert.ToInt32(Math.Floor((double) (ts.TotalDays / 365.0)))}岁";
+            return $"{Convert.ToInt32(Math.Floor(ts.TotalDays / 365.0))}岁";
         }
 
         public static string AdvanceAddBy36x(string str, long num)
