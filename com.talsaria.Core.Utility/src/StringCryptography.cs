@@ -18,14 +18,14 @@ namespace com.talsaria.Core.Utility
             byte[] key = sa.Key;
             byte[] ivLength = BitConverter.GetBytes(iv.Length);
             byte[] keyLength = BitConverter.GetBytes(key.Length);
-            byte[] toEncrypt = null;
+            byte[] encrypted = null;
             using (MemoryStream memoryStream = new MemoryStream())
             {
                 using (CryptoStream cs = new CryptoStream(memoryStream, sa.CreateEncryptor(), CryptoStreamMode.Write))
                 {
                     cs.Write(bytes, 0, bytes.Length);
                     cs.FlushFinalBlock();
-                    toEncrypt = memoryStream.ToArray();
+                    encrypted = memoryStream.ToArray();
                 }
             }
             List<byte> enBytes = new List<byte>();
@@ -38,38 +38,38 @@ namespace com.talsaria.Core.Utility
             }
             enBytes.AddRange(iv);
             enBytes.AddRange(key);
-            enBytes.AddRange(toEncrypt);
+            enBytes.AddRange(encrypted);
             return Convert.ToBase64String(enBytes.ToArray());
         }
 
         public static string RijndealDecrypt(string src)
         {
-            byte[] keyBytes = Convert.FromBase64String(src);
+            byte[] bytes = Convert.FromBase64String(src);
             List<byte> deBytes = new List<byte>();
             SymmetricAlgorithm sa = new RijndaelManaged();
-            int ivLength = BitConverter.ToInt32(new byte[] { keyBytes[0], keyBytes[3], keyBytes[6], keyBytes[9] }, 0);
-            int keyLength = BitConverter.ToInt32(new byte[] { keyBytes[2], keyBytes[5], keyBytes[8], keyBytes[11] }, 0);
+            int ivLength = BitConverter.ToInt32(new byte[] { bytes[0], bytes[3], bytes[6], bytes[9] }, 0);
+            int keyLength = BitConverter.ToInt32(new byte[] { bytes[2], bytes[5], bytes[8], bytes[11] }, 0);
             byte[] iv = new byte[ivLength];
             byte[] key = new byte[keyLength];
-            byte[] thoToDecrypt = new byte[keyBytes.Length - 12 - ivLength - keyLength];
+            byte[] thoToDecrypt = new byte[bytes.Length - 12 - ivLength - keyLength];
             int pos = 12;
             int j = 0;
             while (j < ivLength)
             {
-                iv[j] = keyBytes[pos];
+                iv[j] = bytes[pos];
                 j++;
                 pos++;
             }
             int i = 0;
             while (i < keyLength)
             {
-                key[i] = keyBytes[pos];
+                key[i] = bytes[pos];
                 i++;
                 pos++;
             }
-            for (int k = 0; pos < keyBytes.Length; k++)
+            for (int k = 0; pos < bytes.Length; k++)
             {
-                thoToDecrypt[k] = keyBytes[pos];
+                thoToDecrypt[k] = bytes[pos];
                 pos++;
             }
             using (MemoryStream memoryStream = new MemoryStream(thoToDecrypt))
